@@ -145,6 +145,28 @@ namespace UIComponents
 
 		private IContainer components = null;
 
+		#region Constructors
+		static IconPanel() {
+			DefaultBorderMargin = new Size(2, 2);
+		}
+
+		public IconPanel() {
+			InitializeComponent();
+			Items = new IconPanelItemCollection();
+			windowsXPExpandCollapseItem = new IconPanelItem();
+			longhornExpandCollapseItem = new IconPanelItem();
+			customExpandCollapseItem = new IconPanelItem();
+			foreach (IconPanelItem item in new IconPanelItem[] {windowsXPExpandCollapseItem, longhornExpandCollapseItem, customExpandCollapseItem}) {
+				item.Click += new EventHandler(ExpandCollapseItem_Click);
+				item.PropertyChange += new IconPanelItem.PropertyChangeEventHandler(items_ElementChange);
+			}
+			OnOrientationChange();
+			UpdateExpandCollapseImages();
+			hoverTooltip = new HoverBalloon(components);
+			ResetStyle();
+		}
+		#endregion Constructors
+
 		protected override void Dispose( bool disposing ) {
 			if(disposing && ( components != null)) {
 				components.Dispose();
@@ -625,6 +647,7 @@ namespace UIComponents
 			set {
 				if (panelState != value) {
 					panelState = value;
+					UpdateExpandCollapseImages();
 					OnPanelStateChange();
 					OnPropertyChange(IconPanelProperty.PanelStateProperty);
 					if (panelState == IconPanelState.Expanded) {
@@ -1534,6 +1557,32 @@ namespace UIComponents
 
 		#region Animation
 		private Size animationSizeAdjustment;
+		/// <summary>
+		/// Expands a collapsed panel, remembering its bounds for the way back, or collapses an
+		/// expanded one. A Normal panel is left as it is.
+		/// </summary>
+		protected void ToggleExpandState() {
+			if (IsCollapsed) {
+				lastRect = Bounds;
+				PanelDrawState = IconPanelDrawState.Expanding;
+				StartAnimation();
+			} else if (IsExpanded) {
+				PanelDrawState = IconPanelDrawState.Collapsing;
+				StartAnimation();
+			}
+		}
+		/// <summary>
+		/// The expand/collapse button shows images 0 and 1 while collapsed and 2 and 3 while
+		/// expanded.
+		/// </summary>
+		private void UpdateExpandCollapseImages() {
+			int normal = IsExpanded ? 2 : 0;
+			foreach (IconPanelItem item in new IconPanelItem[] {windowsXPExpandCollapseItem, longhornExpandCollapseItem, customExpandCollapseItem}) {
+				item.Images.Normal = normal;
+				item.Images.Highlight = normal + 1;
+				item.Images.Pressed = normal + 1;
+			}
+		}
 		/// <summary>
 		/// Sets the per-tick step and the initial timer interval. The draw state must already be
 		/// Expanding or Collapsing before this is called, because that state chooses which rate to

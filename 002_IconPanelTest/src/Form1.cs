@@ -325,9 +325,9 @@ namespace IconPanelTest
 																				iconPanelItem6});
 			this.iconPanel3.Location = new System.Drawing.Point(40, 40);
 			this.iconPanel3.Name = "iconPanel3";
-			this.iconPanel3.Orientation = UIComponents.IconPanel.IconPanelOrientation.Vertical;
+			this.iconPanel3.Orientation = UIComponents.IconPanel.IconPanelOrientation.Auto;
 			this.iconPanel3.Size = new System.Drawing.Size(120, 32);
-			this.iconPanel3.Style = UIComponents.IconPanel.IconPanelStyle.Windows;
+			this.iconPanel3.Style = UIComponents.IconPanel.IconPanelStyle.Custom;
 			this.iconPanel3.TabIndex = 3;
 			this.iconPanel3.TooltipText = "Icon Panel. Right-click for options";
 			// 
@@ -448,7 +448,7 @@ namespace IconPanelTest
 																				iconPanelItem12});
 			this.iconPanel4.Location = new System.Drawing.Point(96, 152);
 			this.iconPanel4.Name = "iconPanel4";
-			this.iconPanel4.Orientation = UIComponents.IconPanel.IconPanelOrientation.Vertical;
+			this.iconPanel4.Orientation = UIComponents.IconPanel.IconPanelOrientation.Auto;
 			this.iconPanel4.Size = new System.Drawing.Size(72, 48);
 			this.iconPanel4.Style = UIComponents.IconPanel.IconPanelStyle.Classic;
 			this.iconPanel4.TabIndex = 14;
@@ -456,7 +456,7 @@ namespace IconPanelTest
 			// 
 			// iconPanel5
 			// 
-			this.iconPanel5.ActiveOrientation = UIComponents.IconPanel.IconPanelOrientation.Horizontal2;
+			this.iconPanel5.ActiveOrientation = UIComponents.IconPanel.IconPanelOrientation.Vertical;
 			this.iconPanel5.AnimationFade = UIComponents.IconPanel.AnimationFadeType.None;
 			this.iconPanel5.AutoCollapse = false;
 			this.iconPanel5.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(13)), ((System.Byte)(141)), ((System.Byte)(234)));
@@ -525,15 +525,15 @@ namespace IconPanelTest
 																				iconPanelItem18});
 			this.iconPanel5.Location = new System.Drawing.Point(16, 256);
 			this.iconPanel5.Name = "iconPanel5";
-			this.iconPanel5.Orientation = UIComponents.IconPanel.IconPanelOrientation.Vertical;
+			this.iconPanel5.Orientation = UIComponents.IconPanel.IconPanelOrientation.Auto;
 			this.iconPanel5.Size = new System.Drawing.Size(24, 64);
-			this.iconPanel5.Style = UIComponents.IconPanel.IconPanelStyle.System;
+			this.iconPanel5.Style = UIComponents.IconPanel.IconPanelStyle.WindowsXP;
 			this.iconPanel5.TabIndex = 15;
 			this.iconPanel5.TooltipText = "Icon Panel. Right-click for options";
 			// 
 			// iconPanel6
 			// 
-			this.iconPanel6.ActiveOrientation = UIComponents.IconPanel.IconPanelOrientation.Horizontal2;
+			this.iconPanel6.ActiveOrientation = UIComponents.IconPanel.IconPanelOrientation.Vertical;
 			this.iconPanel6.AnimationFade = UIComponents.IconPanel.AnimationFadeType.None;
 			this.iconPanel6.AutoCollapse = false;
 			this.iconPanel6.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(13)), ((System.Byte)(141)), ((System.Byte)(234)));
@@ -604,9 +604,9 @@ namespace IconPanelTest
 																				iconPanelItem24});
 			this.iconPanel6.Location = new System.Drawing.Point(48, 296);
 			this.iconPanel6.Name = "iconPanel6";
-			this.iconPanel6.Orientation = UIComponents.IconPanel.IconPanelOrientation.Horizontal2;
+			this.iconPanel6.Orientation = UIComponents.IconPanel.IconPanelOrientation.Vertical;
 			this.iconPanel6.Size = new System.Drawing.Size(24, 24);
-			this.iconPanel6.Style = UIComponents.IconPanel.IconPanelStyle.Simple;
+			this.iconPanel6.Style = UIComponents.IconPanel.IconPanelStyle.Longhorn;
 			this.iconPanel6.TabIndex = 16;
 			this.iconPanel6.TooltipText = "Icon Panel. Right-click for options";
 			// 
@@ -683,16 +683,16 @@ namespace IconPanelTest
 																				iconPanelItem30});
 			this.iconPanel2.Location = new System.Drawing.Point(240, 96);
 			this.iconPanel2.Name = "iconPanel2";
-			this.iconPanel2.Orientation = UIComponents.IconPanel.IconPanelOrientation.Vertical;
+			this.iconPanel2.Orientation = UIComponents.IconPanel.IconPanelOrientation.Auto;
 			this.iconPanel2.Size = new System.Drawing.Size(24, 24);
-			this.iconPanel2.Style = UIComponents.IconPanel.IconPanelStyle.Simple;
+			this.iconPanel2.Style = UIComponents.IconPanel.IconPanelStyle.Longhorn;
 			this.iconPanel2.TabIndex = 17;
 			this.iconPanel2.TooltipText = "Icon Panel. Right-click for options";
 			// 
 			// iconPanel7
 			// 
 			this.iconPanel7.ActiveOrientation = UIComponents.IconPanel.IconPanelOrientation.Horizontal;
-			this.iconPanel7.AnimationFade = UIComponents.IconPanel.AnimationFadeType.FadeInFadeOut;
+			this.iconPanel7.AnimationFade = UIComponents.IconPanel.AnimationFadeType.Both;
 			this.iconPanel7.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(13)), ((System.Byte)(141)), ((System.Byte)(234)));
 			this.iconPanel7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.iconPanel7.CollapseRate = 80;
@@ -761,16 +761,16 @@ namespace IconPanelTest
 																				iconPanelItem36});
 			this.iconPanel7.Location = new System.Drawing.Point(240, 288);
 			this.iconPanel7.Name = "iconPanel7";
-			this.iconPanel7.Orientation = UIComponents.IconPanel.IconPanelOrientation.Vertical;
+			this.iconPanel7.Orientation = UIComponents.IconPanel.IconPanelOrientation.Auto;
 			this.iconPanel7.Size = new System.Drawing.Size(24, 24);
-			this.iconPanel7.Style = UIComponents.IconPanel.IconPanelStyle.Simple;
+			this.iconPanel7.Style = UIComponents.IconPanel.IconPanelStyle.Longhorn;
 			this.iconPanel7.TabIndex = 18;
 			this.iconPanel7.TooltipText = "Icon Panel. Right-click for options";
 			// 
 			// iconPanel8
 			// 
 			this.iconPanel8.ActiveOrientation = UIComponents.IconPanel.IconPanelOrientation.Horizontal;
-			this.iconPanel8.AnimationFade = UIComponents.IconPanel.AnimationFadeType.FadeInFadeOut;
+			this.iconPanel8.AnimationFade = UIComponents.IconPanel.AnimationFadeType.Both;
 			this.iconPanel8.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(13)), ((System.Byte)(141)), ((System.Byte)(234)));
 			this.iconPanel8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.iconPanel8.ContextMenu = this.contextMenu1;
@@ -837,9 +837,9 @@ namespace IconPanelTest
 																				iconPanelItem42});
 			this.iconPanel8.Location = new System.Drawing.Point(200, 256);
 			this.iconPanel8.Name = "iconPanel8";
-			this.iconPanel8.Orientation = UIComponents.IconPanel.IconPanelOrientation.Vertical;
+			this.iconPanel8.Orientation = UIComponents.IconPanel.IconPanelOrientation.Auto;
 			this.iconPanel8.Size = new System.Drawing.Size(64, 24);
-			this.iconPanel8.Style = UIComponents.IconPanel.IconPanelStyle.System;
+			this.iconPanel8.Style = UIComponents.IconPanel.IconPanelStyle.WindowsXP;
 			this.iconPanel8.TabIndex = 19;
 			this.iconPanel8.TooltipText = "Icon Panel. Right-click for options";
 			this.iconPanel8.XPLeftColor = System.Drawing.Color.Navy;
@@ -915,9 +915,9 @@ namespace IconPanelTest
 																				iconPanelItem48});
 			this.iconPanel1.Location = new System.Drawing.Point(200, 56);
 			this.iconPanel1.Name = "iconPanel1";
-			this.iconPanel1.Orientation = UIComponents.IconPanel.IconPanelOrientation.Vertical;
+			this.iconPanel1.Orientation = UIComponents.IconPanel.IconPanelOrientation.Auto;
 			this.iconPanel1.Size = new System.Drawing.Size(64, 24);
-			this.iconPanel1.Style = UIComponents.IconPanel.IconPanelStyle.System;
+			this.iconPanel1.Style = UIComponents.IconPanel.IconPanelStyle.WindowsXP;
 			this.iconPanel1.TabIndex = 20;
 			this.iconPanel1.TooltipText = "Icon Panel. Right-click for options";
 			this.iconPanel1.XPLeftColor = System.Drawing.Color.Navy;
@@ -995,9 +995,9 @@ namespace IconPanelTest
 																					   iconPanelItem54});
 			this.myCustomIconPanel.Location = new System.Drawing.Point(96, 80);
 			this.myCustomIconPanel.Name = "myCustomIconPanel";
-			this.myCustomIconPanel.Orientation = UIComponents.IconPanel.IconPanelOrientation.Vertical;
+			this.myCustomIconPanel.Orientation = UIComponents.IconPanel.IconPanelOrientation.Auto;
 			this.myCustomIconPanel.Size = new System.Drawing.Size(64, 32);
-			this.myCustomIconPanel.Style = UIComponents.IconPanel.IconPanelStyle.Windows;
+			this.myCustomIconPanel.Style = UIComponents.IconPanel.IconPanelStyle.Custom;
 			this.myCustomIconPanel.TabIndex = 21;
 			this.myCustomIconPanel.TooltipText = "Icon Panel. Right-click for options";
 			// 
@@ -1023,7 +1023,7 @@ namespace IconPanelTest
 			// 
 			// iconPanel9
 			// 
-			this.iconPanel9.ActiveOrientation = UIComponents.IconPanel.IconPanelOrientation.Horizontal2;
+			this.iconPanel9.ActiveOrientation = UIComponents.IconPanel.IconPanelOrientation.Vertical;
 			this.iconPanel9.AnimationFade = UIComponents.IconPanel.AnimationFadeType.None;
 			this.iconPanel9.AutoExpand = true;
 			this.iconPanel9.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(13)), ((System.Byte)(141)), ((System.Byte)(234)));
@@ -1095,9 +1095,9 @@ namespace IconPanelTest
 			this.iconPanel9.Location = new System.Drawing.Point(8, 40);
 			this.iconPanel9.MaxExpandedItems = 5;
 			this.iconPanel9.Name = "iconPanel9";
-			this.iconPanel9.Orientation = UIComponents.IconPanel.IconPanelOrientation.Horizontal2;
+			this.iconPanel9.Orientation = UIComponents.IconPanel.IconPanelOrientation.Vertical;
 			this.iconPanel9.Size = new System.Drawing.Size(24, 80);
-			this.iconPanel9.Style = UIComponents.IconPanel.IconPanelStyle.Windows;
+			this.iconPanel9.Style = UIComponents.IconPanel.IconPanelStyle.Custom;
 			this.iconPanel9.TabIndex = 22;
 			this.iconPanel9.TooltipText = "Icon Panel. Right-click for options";
 			// 

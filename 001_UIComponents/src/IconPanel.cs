@@ -1586,22 +1586,29 @@ namespace UIComponents
 		/// <summary>
 		/// Sets the per-tick step and the initial timer interval. The draw state must already be
 		/// Expanding or Collapsing before this is called, because that state chooses which rate to
-		/// use. With fade-in enabled, opacity starts at 0.
+		/// use. With fade-in enabled, opacity starts at 0. A rate of zero finishes at once.
 		/// </summary>
 		private void StartAnimation() {
 			animationSizeAdjustment = IsHorizontal 
 				? new Size(ImageSize.Width, 0) 
 				: new Size(0, ImageSize.Height);
 			Opacity = 1.0f;
+			int rate = CollapseRate;
 			if (PanelDrawState == IconPanelDrawState.Expanding) {
-				animationTimer.Interval = ExpandRate;
+				rate = ExpandRate;
 				if ((AnimationFade & AnimationFadeType.In) != 0) {
 					Opacity = 0f;
 				}
-			} else {
-				animationTimer.Interval = CollapseRate;
 			}
-			animationTimer.Enabled = true;
+			// A rate of zero (0) means no animation: all steps are taken at once, and the timer,
+			// which takes no zero interval, is not started.
+			while (rate == 0 && IsActive) {
+				animationTimer_Tick(animationTimer, EventArgs.Empty);
+			}
+			if (rate != 0) {
+				animationTimer.Interval = rate;
+				animationTimer.Enabled = true;
+			}
 		}
 		/// <summary>
 		/// Each tick shortens the interval by 10 ms, down to a floor of 10 ms, so the animation

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.Reflection;
 using System.Threading;
@@ -24,6 +25,67 @@ namespace UIComponents.Tests
 				Application.DoEvents();
 				Thread.Sleep(5);
 			} while (DateTime.Now < end);
+		}
+
+		public static bool PumpUntil(Func<bool> done)
+		{
+			DateTime end = DateTime.Now.AddSeconds(5);
+			while (!done() && DateTime.Now < end) {
+				Pump(5);
+			}
+			return done();
+		}
+
+		/// <summary>
+		/// A panel of blank 16x16 items (image 0 Normal, 1 Highlight and Pressed) in a shown form.
+		/// </summary>
+		public static IconPanel ShowPanel(IconPanel.IconPanelStyle style, IconPanel.IconPanelOrientation orientation, Size size, int itemCount)
+		{
+			Form form = new Form();
+			form.ClientSize = new Size(400, 400);
+			IconPanel panel = new IconPanel();
+			ImageSet images = new ImageSet();
+			images.Images.AddRange(new Image[] {new Bitmap(16, 16), new Bitmap(16, 16)});
+			for (int i = 0; i < itemCount; i++) {
+				IconPanelItem item = new IconPanelItem();
+				item.Name = "Item " + i;
+				item.Images.ImageSet = images;
+				item.Images.Highlight = 1;
+				item.Images.Pressed = 1;
+				panel.Items.Add(item);
+			}
+			panel.Style = style;
+			panel.Orientation = orientation;
+			panel.Bounds = new Rectangle(new Point(200, 200), size);
+			form.Controls.Add(panel);
+			form.Show();
+			Pump(100);
+			return panel;
+		}
+
+		/// <summary>
+		/// Records the panel's expand/collapse events by name, a run of PanelStateChange as one.
+		/// </summary>
+		public static ArrayList Record(IconPanel panel)
+		{
+			ArrayList events = new ArrayList();
+			panel.Expanding += delegate { events.Add("Expanding"); };
+			panel.Expanded += delegate { events.Add("Expanded"); };
+			panel.Collapsing += delegate { events.Add("Collapsing"); };
+			panel.Collapsed += delegate { events.Add("Collapsed"); };
+			panel.PanelStateChange += delegate {
+				if (events.Count == 0 || (string)events[events.Count - 1] != "PanelStateChange") {
+					events.Add("PanelStateChange");
+				}
+			};
+			return events;
+		}
+
+		public static void ClickButton(IconPanel panel)
+		{
+			Rectangle rect = ButtonRect(panel);
+			Move(panel, rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
+			Call(panel, "OnClick", EventArgs.Empty);
 		}
 
 		public static object Call(Control control, string method, params object[] args)

@@ -449,6 +449,7 @@ namespace UIComponents
 			set {
 				if (panelContextMenu != value) {
 					panelContextMenu = value;
+					base.ContextMenu = value;
 					OnPropertyChange(IconPanelProperty.ContextMenuProperty);
 				}
 			}
@@ -894,7 +895,7 @@ namespace UIComponents
 					break;
 				case IconPanelItem.IconPanelItemProperty.ContextMenuProperty : 
 					if ((activeItem != null) && activeItem == sender) {
-						this.ContextMenu = ((IconPanelItem)sender).ContextMenu;
+						base.ContextMenu = ((IconPanelItem)sender).ContextMenu;
 					}
 					return;
 			}
@@ -970,9 +971,8 @@ namespace UIComponents
 				case IconPanelProperty.ItemSpacingProperty :
 				case IconPanelProperty.ImageSizeProperty :
 				case IconPanelProperty.BorderStyleProperty :
-					break;
 				case IconPanelProperty.ItemsProperty :
-					return;
+					break;
 				case IconPanelProperty.TooltipTextProperty :
 					return;
 				case IconPanelProperty.TooltipTitleProperty :
@@ -1043,10 +1043,10 @@ namespace UIComponents
 			if (newActiveItem != null) {
 				newActiveItem.ImageState = StateImageItemTypes.Highlight;
 				if (newActiveItem.Enabled) {
-					ContextMenu = newActiveItem.ContextMenu;
+					base.ContextMenu = newActiveItem.ContextMenu;
 					hoverTooltip.Title = newActiveItem.Name;
 				} else {
-					ContextMenu = null;
+					base.ContextMenu = null;
 					hoverTooltip.Title = newActiveItem.Name + " (inactive)";
 				}
 				String description = newActiveItem.Description;
@@ -1057,7 +1057,7 @@ namespace UIComponents
 			} else {
 				hoverTooltip.Title = TooltipTitle;
 				hoverTooltip.SetToolTip(this, TooltipText);
-				ContextMenu = base.ContextMenu;
+				base.ContextMenu = ContextMenu;
 			}
 			activeItem = newActiveItem;
 			if (newActiveItem != oldActiveItem) {

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Threading;
 using System.Windows.Forms;
 using UIComponents;
@@ -86,6 +87,31 @@ namespace UIComponents.Tests
 			Rectangle rect = ButtonRect(panel);
 			Move(panel, rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
 			Call(panel, "OnClick", EventArgs.Empty);
+		}
+
+		public static void MoveTo(IconPanel panel, IconPanelItem item)
+		{
+			Rectangle rect = (Rectangle)item.Properties["IconPanel.ActiveRect"];
+			Move(panel, rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
+		}
+
+		public static void Mouse(IconPanel panel, string method, IconPanelItem item)
+		{
+			Rectangle rect = (Rectangle)item.Properties["IconPanel.ActiveRect"];
+			Call(panel, method, new MouseEventArgs(MouseButtons.Left, 1, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, 0));
+		}
+
+		/// <summary>
+		/// The menu held in Control's own store, which Windows Forms shows on a right click.
+		/// </summary>
+		public static ContextMenu ShownContextMenu(Control control)
+		{
+			DynamicMethod getter = new DynamicMethod("BaseContextMenu", typeof(ContextMenu), new Type[] {typeof(Control)}, typeof(PanelHelper).Module, true);
+			ILGenerator il = getter.GetILGenerator();
+			il.Emit(OpCodes.Ldarg_0);
+			il.Emit(OpCodes.Call, typeof(Control).GetProperty("ContextMenu").GetGetMethod());
+			il.Emit(OpCodes.Ret);
+			return (ContextMenu)getter.Invoke(null, new object[] {control});
 		}
 
 		public static object Call(Control control, string method, params object[] args)

@@ -1600,12 +1600,13 @@ namespace UIComponents
 					Opacity = 0f;
 				}
 			}
-			// A rate of zero (0) means no animation: all steps are taken at once, and the timer,
-			// which takes no zero interval, is not started.
-			while (rate == 0 && IsActive) {
-				animationTimer_Tick(animationTimer, EventArgs.Empty);
-			}
-			if (rate != 0) {
+			// A rate of zero (0) means no animation: all steps are taken at once, without the
+			// timer, which takes no zero interval.
+			if (rate == 0) {
+				while (IsActive) {
+					animationTimer_Tick(animationTimer, EventArgs.Empty);
+				}
+			} else {
 				animationTimer.Interval = rate;
 				animationTimer.Enabled = true;
 			}

@@ -82,23 +82,28 @@ namespace UIComponents.Tests
 			return events;
 		}
 
+		static Point Center(Rectangle rect)
+		{
+			return new Point(rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
+		}
+
 		public static void ClickButton(IconPanel panel)
 		{
-			Rectangle rect = ButtonRect(panel);
-			Move(panel, rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
+			Point center = Center(ButtonRect(panel));
+			Move(panel, center.X, center.Y);
 			Call(panel, "OnClick", EventArgs.Empty);
 		}
 
 		public static void MoveTo(IconPanel panel, IconPanelItem item)
 		{
-			Rectangle rect = (Rectangle)item.Properties["IconPanel.ActiveRect"];
-			Move(panel, rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
+			Point center = Center((Rectangle)item.Properties["IconPanel.ActiveRect"]);
+			Move(panel, center.X, center.Y);
 		}
 
 		public static void Mouse(IconPanel panel, string method, IconPanelItem item)
 		{
-			Rectangle rect = (Rectangle)item.Properties["IconPanel.ActiveRect"];
-			Call(panel, method, new MouseEventArgs(MouseButtons.Left, 1, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, 0));
+			Point center = Center((Rectangle)item.Properties["IconPanel.ActiveRect"]);
+			Call(panel, method, new MouseEventArgs(MouseButtons.Left, 1, center.X, center.Y, 0));
 		}
 
 		/// <summary>
@@ -116,24 +121,12 @@ namespace UIComponents.Tests
 
 		public static object Call(Control control, string method, params object[] args)
 		{
-			return FindMethod(control.GetType(), method, args).Invoke(control, args);
+			return typeof(IconPanel).GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.GetTypeArray(args), null).Invoke(control, args);
 		}
 
 		public static object Get(Control control, string property)
 		{
 			return typeof(IconPanel).GetProperty(property, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(control, null);
-		}
-
-		static MethodInfo FindMethod(Type type, string name, object[] args)
-		{
-			Type[] types = Type.GetTypeArray(args);
-			for (; type != null; type = type.BaseType) {
-				MethodInfo m = type.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, types, null);
-				if (m != null) {
-					return m;
-				}
-			}
-			throw new MissingMethodException(name);
 		}
 
 		public static void Move(IconPanel panel, int x, int y)

@@ -1121,9 +1121,9 @@ namespace UIComponents
 			if (IsActive || isInitializingComponent) {
 				return newIndex;
 			}
-			if (!IsNormal) {
+			if (!IsNormal && HasExpandCollapseItem) {
 				// The ActiveRect of the button is stored by DrawExpandCollapseItem. The button is
-				// only tested when the panel is not Normal, which is the only time it is drawn.
+				// only tested when the panel has one and is not Normal, which is when it is drawn.
 				if (((Rectangle)ExpandCollapseItem.Properties["IconPanel.ActiveRect"]).Contains(x, y)) {
 					return ExpandCollapseItemIndex;
 				}
@@ -1355,20 +1355,18 @@ namespace UIComponents
 		/// Rebuilds activeItems from the visible items. maxExpandedItems is compared with the
 		/// position in the full list, not with the number of visible items. Hidden and excess items
 		/// get an empty ActiveRect so that RefreshPanelItem and hit tests ignore them. When no item
-		/// is visible, the previous list is left as it is.
+		/// is visible, the list is left empty.
 		/// </summary>
 		protected virtual void UpdateActiveItems() {
-			if (items.VisibleCount > 0) {
-				activeItems.Clear();
-				int itemIndex = 0;
-				foreach (IconPanelItem pi in items) {
-					if (pi.Visible && (maxExpandedItems == -1 || itemIndex < maxExpandedItems)) {
-						activeItems.Add(pi);
-					} else {
-						pi.Properties["IconPanel.ActiveRect"] = Rectangle.Empty;
-					}
-					itemIndex++;
+			activeItems.Clear();
+			int itemIndex = 0;
+			foreach (IconPanelItem pi in items) {
+				if (pi.Visible && (maxExpandedItems == -1 || itemIndex < maxExpandedItems)) {
+					activeItems.Add(pi);
+				} else {
+					pi.Properties["IconPanel.ActiveRect"] = Rectangle.Empty;
 				}
+				itemIndex++;
 			}
 		}
 		/// <summary>
@@ -1541,7 +1539,7 @@ namespace UIComponents
 
 		/// <summary>
 		/// In the designer the Longhorn size is fixed by the Style setter, so resizes are ignored.
-		/// Any width or height change marks the layout dirty.
+		/// Any width or height change marks the layout dirty and repaints the whole panel.
 		/// </summary>
 		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) {
 			if ((specified & (BoundsSpecified.Height | BoundsSpecified.Width)) != 0) {
@@ -1551,6 +1549,9 @@ namespace UIComponents
 				isLayoutDirty = true;
 			}
 			base.SetBoundsCore (x, y, width, height, specified);
+			if (isLayoutDirty) {
+				Invalidate();
+			}
 		}
 
 		#endregion Overriden Event Methods

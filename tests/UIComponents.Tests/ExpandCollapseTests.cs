@@ -44,6 +44,31 @@ namespace UIComponents.Tests
 		}
 
 		[Fact]
+		public void ShrinkingAPanelCollapsesItsItemsBehindTheButton()
+		{
+			IconPanel panel = PanelHelper.ShowPanel(IconPanel.IconPanelStyle.WindowsXP, IconPanel.IconPanelOrientation.Horizontal, new Size(120, 24), 3);
+			using (panel.Parent) {
+				Assert.True(panel.IsNormal);
+				panel.Bounds = new Rectangle(panel.Location, new Size(40, 24));
+				Assert.True(PanelHelper.PumpUntil(() => panel.IsCollapsed));
+				Assert.NotEqual(Rectangle.Empty, PanelHelper.ButtonRect(panel));
+			}
+		}
+
+		[Fact]
+		public void CollapsedPanelSwitchedToClassicStillFindsItsItems()
+		{
+			IconPanel panel = PanelHelper.ShowPanel(IconPanel.IconPanelStyle.WindowsXP, IconPanel.IconPanelOrientation.Horizontal, Strip, 6);
+			using (panel.Parent) {
+				Assert.True(panel.IsCollapsed);
+				panel.Style = IconPanel.IconPanelStyle.Classic;
+				PanelHelper.Pump(100);
+				PanelHelper.MoveTo(panel, panel.Items[0]);
+				Assert.Equal(StateImageItemTypes.Highlight, panel.Items[0].ImageState);
+			}
+		}
+
+		[Fact]
 		public void RateZeroExpandsAndCollapsesAtOnce()
 		{
 			IconPanel panel = PanelHelper.ShowPanel(IconPanel.IconPanelStyle.WindowsXP, IconPanel.IconPanelOrientation.Horizontal, Strip, 6);

@@ -136,5 +136,26 @@ namespace UIComponents.Tests
 				Assert.Equal(StateImageItemTypes.Normal, second.ImageState);
 			}
 		}
+
+		[Fact]
+		public void HidingEveryItemLeavesNothingLaidOutOrClickable()
+		{
+			IconPanel panel = ShowStrip();
+			using (panel.Parent) {
+				IconPanelItem last = panel.Items[2];
+				Rectangle lastRect = (Rectangle)last.Properties["IconPanel.ActiveRect"];
+				string clicks = "";
+				last.Click += delegate { clicks += "click "; };
+				foreach (IconPanelItem item in panel.Items) {
+					item.Visible = false;
+					PanelHelper.Pump(50);
+				}
+				Assert.Equal(0, PanelHelper.DrawnCount(panel));
+				PanelHelper.Move(panel, lastRect.X + 8, lastRect.Y + 8);
+				PanelHelper.Call(panel, "OnClick", EventArgs.Empty);
+				Assert.Equal(StateImageItemTypes.Normal, last.ImageState);
+				Assert.Equal("", clicks);
+			}
+		}
 	}
 }

@@ -170,6 +170,8 @@ namespace UIComponents
 		protected override void Dispose( bool disposing ) {
 			if(disposing && ( components != null)) {
 				components.Dispose();
+				CachedBitmapImage = null;
+				imageAttributes.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -785,7 +787,7 @@ namespace UIComponents
 				// unaccounted for on the width side
 
 				int rows = (itemColumns == 1) ? MaxDrawnItemCount : (MaxDrawnItemCount + 1) / itemColumns;
-				return (BorderMargin.Width << 1) + (rows * ImageSize.Height) + ((rows-1) * ItemSpacing);
+				return (BorderMargin.Height << 1) + (rows * ImageSize.Height) + ((rows-1) * ItemSpacing);
 			}
 		}
 
@@ -1023,9 +1025,9 @@ namespace UIComponents
 		/// </summary>
 		protected virtual IconPanelOrientation CalculateBestOrientation() {
 			if (isLayoutDirty) {
-				// CreateGraphics is used only as an argument; the graphics object is not disposed
-				// here.
-				CalculateLayout(CreateGraphics());
+				using (Graphics graphics = CreateGraphics()) {
+					CalculateLayout(graphics);
+				}
 			}
 			double ratio = (double)itemRows / (double)itemColumns;
 			return ((ratio >= 2.0) ? IconPanelOrientation.Vertical : IconPanelOrientation.Horizontal);
@@ -1527,11 +1529,13 @@ namespace UIComponents
 		}
 
 		protected override void OnClick(EventArgs e) {
+			base.OnClick(e);
 			if (ActiveItem != null) {
 				activeItem.OnClick();
 			}
 		}
 		protected override void OnDoubleClick(EventArgs e) {
+			base.OnDoubleClick(e);
 			if (activeItem != null) {
 				activeItem.OnDoubleClick();
 			}

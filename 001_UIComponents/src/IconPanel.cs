@@ -1135,10 +1135,10 @@ namespace UIComponents
 				// the cell, and the Contains test that follows rejects points that land in the
 				// spacing gaps.
 				Point relativeLocation = new Point((x - ImageRect.Left - xAdjust), (y - ImageRect.Top - yAdjust));
-				int row = relativeLocation.X / (ImageSize.Width + ItemSpacing);
-				int col = relativeLocation.Y / (ImageSize.Height + ItemSpacing);
-				if (GetItemIndexRect(col, row).Contains(x, y)) {
-					newIndex = GetActiveItemIndex(col, row);
+				int col = relativeLocation.X / (ImageSize.Width + ItemSpacing);
+				int row = relativeLocation.Y / (ImageSize.Height + ItemSpacing);
+				if (GetItemIndexRect(row, col).Contains(x, y)) {
+					newIndex = GetActiveItemIndex(row, col);
 				}
 			}
 			return newIndex;

@@ -1153,14 +1153,14 @@ namespace UIComponents
 				if (newItemIndex == ExpandCollapseItemIndex) {
 					SetActiveItem(ExpandCollapseItem, ActiveItem);
 				} else {
-					SetActiveItem((newItemIndex >= 0) ? (IconPanelItem)activeItems[newItemIndex] : null, ActiveItem);
+					SetActiveItem((newItemIndex >= 0) ? activeItems[newItemIndex] : null, ActiveItem);
 				}
 
 			} else {
 				if (newItemIndex == ExpandCollapseItemIndex) {
 					ActiveItem = ExpandCollapseItem;
 				} else {
-					ActiveItem = (newItemIndex >= 0) ? (IconPanelItem)activeItems[newItemIndex] : null;
+					ActiveItem = (newItemIndex >= 0) ? activeItems[newItemIndex] : null;
 				}
 			}
 			return newItemIndex;
